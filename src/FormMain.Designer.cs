@@ -827,6 +827,7 @@ namespace CPReader
             this.comboBoxContentGroup.Size = new System.Drawing.Size(350, 24);
             this.comboBoxContentGroup.Sorted = true;
             this.comboBoxContentGroup.TabIndex = 16;
+            this.comboBoxContentGroup.SelectedIndexChanged += new System.EventHandler(this.comboBoxContentGroup_SelectedIndexChanged);
             // 
             // label5
             // 
@@ -847,6 +848,7 @@ namespace CPReader
             // bgWorkerTestDatabase
             // 
             this.bgWorkerTestDatabase.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWorkerTestDatabase_DoWork);
+            this.bgWorkerTestDatabase.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgWorkerTestDatabase_RunWorkerCompleted);
             // 
             // statusStrip
             // 

@@ -1232,6 +1232,16 @@ namespace CPReader
             ToggleEnabledStatus(!Globals.enabled);
         }
 
+        private void comboBoxContentGroup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBoxContentGroup.SelectedIndex >= 0)
+            {
+                Globals.contentGroup = comboBoxContentGroup.Text;
+                hubID = contentGroups[Globals.contentGroup];
+                ReadDBTopics();
+            }
+        }
+
         private void checkBoxAirs_CheckedChanged(object sender, EventArgs e)
         {
             Globals.airs = checkBoxAirs.Checked;
@@ -1246,6 +1256,12 @@ namespace CPReader
         }
 
         private void bgWorkerTestDatabase_DoWork(object sender, DoWorkEventArgs e)
+        {
+            DBInitGUI();
+            DBConnectGUI();
+        }
+
+        private void bgWorkerTestDatabase_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (m_dbConnGUI.State == ConnectionState.Open)
             {
