@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using System.Linq;
 using FluentFTP;
+using FluentFTP.Exceptions;
 
 namespace EnterpriseDT.Net.Ftp
 {
@@ -59,7 +60,11 @@ namespace EnterpriseDT.Net.Ftp
 
 		public void ChangeWorkingDirectoryUp()
 		{
-			m_client.SetWorkingDirectory("..");
+			FtpReply reply = m_client.Execute("CDUP");
+			if (!reply.Success)
+			{
+				throw new FtpCommandException(reply);
+			}
 		}
 
 		public string[] GetFiles()
