@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Starts what CP Reader talks to on this machine, each left running when it already is:
-# MariaDB on 127.0.0.1:3306 with the feed_db database, its user and the schema; the FTP server
-# (python3-pyftpdlib) on 127.0.0.1:21 serving a copy of the sample feeds in stubs/feeds; the Flow
-# stand-in, stubs/flow served over HTTP on localhost:80.
+# MariaDB on 127.0.0.1:3306 with the feed_db database (feed_test for the tests), its user and the
+# schema; the FTP server (python3-pyftpdlib) on 127.0.0.1:21 serving a copy of the sample feeds in
+# stubs/feeds; the Flow stand-in, stubs/flow served over HTTP on localhost:80.
 set -e
 cd "$(dirname "$0")"
 FTP_ROOT=${CPREADER_FTP_ROOT:-/tmp/cpreader-ftp}
@@ -14,14 +14,16 @@ if ! listening 3306; then
   service mariadb start >/dev/null
   wait_for 3306
 fi
-mariadb -uroot <<SQL
-CREATE DATABASE IF NOT EXISTS feed_db CHARACTER SET utf8mb4;
+for db in feed_db feed_test; do
+  mariadb -uroot <<SQL
+CREATE DATABASE IF NOT EXISTS $db CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS 'dbuser'@'localhost' IDENTIFIED BY 'feedpass';
 CREATE USER IF NOT EXISTS 'dbuser'@'127.0.0.1' IDENTIFIED BY 'feedpass';
-GRANT ALL ON feed_db.* TO 'dbuser'@'localhost';
-GRANT ALL ON feed_db.* TO 'dbuser'@'127.0.0.1';
+GRANT ALL ON $db.* TO 'dbuser'@'localhost';
+GRANT ALL ON $db.* TO 'dbuser'@'127.0.0.1';
 SQL
-mariadb -uroot feed_db < src/schema.sql
+  mariadb -uroot $db < src/schema.sql
+done
 
 mkdir -p "$FTP_ROOT"
 cp -rn stubs/feeds/. "$FTP_ROOT"

@@ -1,6 +1,7 @@
 // Stand-in for the EnterpriseDT.Net.Ftp client library, which no registry here serves.
 // Only the members that FormMain calls, each handing the work on to FluentFTP.
 // Downloads are byte for byte whatever TransferType says, so photos arrive intact.
+// Listings use LIST, which servers give sorted by name (RFC 959).
 using System;
 using System.IO;
 using System.Linq;
@@ -74,7 +75,7 @@ namespace EnterpriseDT.Net.Ftp
 
 		public FTPFile[] GetFileInfos()
 		{
-			return m_client.GetListing().Select(f => new FTPFile { Name = f.Name, LastModified = f.Modified }).ToArray();
+			return m_client.GetListing(".", FtpListOption.ForceList).Select(f => new FTPFile { Name = f.Name, LastModified = f.Modified }).ToArray();
 		}
 
 		public void DownloadStream(Stream stream, string name)

@@ -1,0 +1,59 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CPReader;
+using Xunit;
+using static Harness;
+
+/// <summary>
+/// The rules and error paths that the jobs rest on.
+/// </summary>
+public class RuleTests
+{
+    [Fact]
+    public void MapsSkipMalformedLinesAndRoundTrip()
+    {
+        Reset();
+        Maps("National|News", "", "broken", "a|b|c", "Sports|Games");
+        WithForm(form => Assert.Equal(new[] { "National => News", "Sports => Games" }, Get<ListBox>(form, "listBoxMaps").Items.Cast<string>()));
+        Assert.Equal("National|News\nSports|Games\n", File.ReadAllText(MapsFile));
+    }
+
+    [Fact]
+    public void SettingsAreCreatedOnFirstRunRoundTripAndKeepDefaultsForMissingKeys()
+    {
+        File.Delete(Settings);
+        Globals.MySQLServer = "first";
+        Globals.ReadPreferences();
+        Assert.Contains("Server=first", File.ReadAllText(Settings));
+
+        File.WriteAllText(Settings, "[FTP]\nRead Interval=9\n");
+        Globals.ReadPreferences();
+        Assert.Equal(9, Globals.FTPclock);
+        Assert.Equal("first", Globals.MySQLServer);
+
+        Globals.airs = false;
+        Globals.contentGroup = "East";
+        Globals.WritePreferences();
+        Globals.airs = true;
+        Globals.contentGroup = "Global";
+        Globals.ReadPreferences();
+        Assert.False(Globals.airs);
+        Assert.Equal("East", Globals.contentGroup);
+        Assert.Equal(9, Globals.FTPclock);
+    }
+
+    [Fact]
+    public void AFailedReadIsReportedAsAFailedHeartbeat()
+    {
+        Reset();
+        Maps(Run + "missing|News");
+        WithForm(form =>
+        {
+            string status = ReadNow(form);
+            Assert.DoesNotContain("Stories Added", status);
+            Assert.Equal(0, System.Convert.ToInt32(Scalar("SELECT active FROM agent_status")));
+            Assert.Contains((string)Scalar("SELECT status FROM agent_status"), status);
+        });
+    }
+}
