@@ -31,6 +31,7 @@ static class Harness
 
     static Harness()
     {
+        // The feed folders that earlier runs wrote to the FTP server.
         foreach (string dir in Directory.GetDirectories(FtpRoot, "t*"))
         {
             Directory.Delete(dir, true);

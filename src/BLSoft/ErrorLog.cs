@@ -8,7 +8,7 @@ namespace BLSoft
 {
 	public enum ErrorLogType
 	{
-		Error,
+		General,
 		DB,
 		Debug
 	}
@@ -32,7 +32,7 @@ namespace BLSoft
 
 		public static void Log(string message)
 		{
-			Log(ErrorLogType.Error, message);
+			Log(ErrorLogType.General, message);
 		}
 
 		public static void Log(ErrorLogType type, string message)
