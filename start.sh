@@ -8,7 +8,7 @@ bash services.sh
 data="/usr/share/Elrofen Lake/CP Reader"
 if [ ! -f "$data/settings.ini" ]; then
   mkdir -p "$data"
-  printf '[MySQL]\nServer=127.0.0.1\nUserid=dbuser\nPassword=feedpass\n[FTP]\nURL=127.0.0.1\nUserid=ftpuser\nPassword=ftppass\n' > "$data/settings.ini"
+  printf '[MySQL]\nServer=127.0.0.1\nUserid=dbuser\nPassword=feedpass\n[FTP]\nURL=127.0.0.1\nUserid=ftpuser\nPassword=ftppass\n[Flow]\nURL=localhost/chameleon\n' > "$data/settings.ini"
 fi
 export MONO_IOMAP=all PATH="$PWD/stubs:$PATH"
 if [ -n "$DISPLAY" ]; then

@@ -38,7 +38,7 @@ static class Harness
         }
     }
 
-    /// <summary>Clean tables, settings pointing at this machine, no maps, no dialogs seen.</summary>
+    /// <summary>Clean tables, settings pointing at this machine, no maps, no logs, no dialogs seen.</summary>
     public static void Reset(string mysqlPort = "3306")
     {
         foreach (string table in new[] { "sr_users_hub", "story_topic", "story", "media", "story_media", "sources", "agent_status" })
@@ -50,6 +50,11 @@ static class Harness
             "[Flow]\nURL=localhost/chameleon\nContent Group=Global\n[FTP]\nURL=127.0.0.1\nUserid=ftpuser\nPassword=ftppass\nDirectory=\nRead Interval=5\n" +
             "[Datafeed]\nEnabled=True\nAirs=True\n");
         File.Delete(MapsFile);
+        if (Directory.Exists(Logs))
+        {
+            Directory.Delete(Logs, true);
+        }
+
         Messages.Clear();
         OnDialog = null;
     }
