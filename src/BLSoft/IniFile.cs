@@ -1,31 +1,32 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 
 namespace BLSoft
 {
 	/// <summary>
-	/// A plain INI file: "[Section]" headers followed by "Key=Value" lines.
+	/// A plain INI file: "[Section]" headers followed by "Key=Value" lines. The file is read once,
+	/// and each write saves it.
 	/// </summary>
 	public class IniFile
 	{
 		private readonly string m_path;
+		private readonly List<string> m_lines;
 
 		public IniFile(string path)
 		{
 			m_path = path;
+			m_lines = File.Exists(path) ? new List<string>(File.ReadAllLines(path)) : new List<string>();
 		}
 
 		public string ReadValue(string section, string key, string defaultValue)
 		{
-			List<string> lines = ReadLines();
-			int index = FindKey(lines, section, key);
+			int index = FindKey(section, key);
 			if (index < 0)
 			{
 				return defaultValue;
 			}
 
-			return lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
+			return m_lines[index].Substring(m_lines[index].IndexOf('=') + 1).Trim();
 		}
 
 		public int ReadValue(string section, string key, int defaultValue)
@@ -42,34 +43,33 @@ namespace BLSoft
 
 		public void WriteValue(string section, string key, string value)
 		{
-			List<string> lines = ReadLines();
 			string line = key + "=" + value;
-			int index = FindKey(lines, section, key);
+			int index = FindKey(section, key);
 			if (index >= 0)
 			{
-				lines[index] = line;
+				m_lines[index] = line;
 			}
 			else
 			{
-				int sectionIndex = lines.FindIndex(l => l.Trim() == "[" + section + "]");
+				int sectionIndex = m_lines.FindIndex(l => l.Trim() == "[" + section + "]");
 				if (sectionIndex < 0)
 				{
-					lines.Add("[" + section + "]");
-					lines.Add(line);
+					m_lines.Add("[" + section + "]");
+					m_lines.Add(line);
 				}
 				else
 				{
 					int end = sectionIndex + 1;
-					while (end < lines.Count && !lines[end].Trim().StartsWith("["))
+					while (end < m_lines.Count && !m_lines[end].Trim().StartsWith("["))
 					{
 						end++;
 					}
 
-					lines.Insert(end, line);
+					m_lines.Insert(end, line);
 				}
 			}
 
-			File.WriteAllLines(m_path, lines.ToArray());
+			File.WriteAllLines(m_path, m_lines.ToArray());
 		}
 
 		public void WriteValue(string section, string key, int value)
@@ -82,20 +82,15 @@ namespace BLSoft
 			WriteValue(section, key, value.ToString());
 		}
 
-		private List<string> ReadLines()
-		{
-			return File.Exists(m_path) ? new List<string>(File.ReadAllLines(m_path)) : new List<string>();
-		}
-
 		/// <summary>
 		/// The line index of the key within the section, or -1.
 		/// </summary>
-		private static int FindKey(List<string> lines, string section, string key)
+		private int FindKey(string section, string key)
 		{
 			bool inSection = false;
-			for (int i = 0; i < lines.Count; i++)
+			for (int i = 0; i < m_lines.Count; i++)
 			{
-				string line = lines[i].Trim();
+				string line = m_lines[i].Trim();
 				if (line.StartsWith("["))
 				{
 					inSection = line == "[" + section + "]";
