@@ -356,7 +356,7 @@ namespace CPReader
                 // only after this toggle returns.
                 ReadFTPTopics();
                 pictureBoxFTPStatus.Image = imageListStatus.Images[0];
-                if (m_dbOK)
+                if (m_dbOK && Globals.enabled)
                 {
                     clockSeconds = Globals.FTPclock * 60;
                     timerFTP.Start();
@@ -702,6 +702,11 @@ namespace CPReader
 
                 if (m_ftp.IsConnected)
                 {
+                    if (Globals.FTP_DIRECTORY.Length > 0)
+                    {
+                        m_ftp.ChangeWorkingDirectory(Globals.FTP_DIRECTORY);
+                    }
+
                     Dictionary<string, int> topics = new Dictionary<string, int>(); //initialized with db query
 
                     if (!hubID.HasValue)

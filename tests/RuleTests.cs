@@ -56,4 +56,32 @@ public class RuleTests
             Assert.Contains((string)Scalar("SELECT status FROM agent_status"), status);
         });
     }
+
+    [Fact]
+    public void ReadNowReadsTheFeedFoldersInsideTheFtpDirectory()
+    {
+        Reset();
+        Feed("dir/Arts", "arts.xml", Item("arts-1", "Gallery opens", "<p>Art</p>"));
+        Maps("Arts|Canada");
+        WithForm(form =>
+        {
+            SetText(form, "textBoxDir", Run + "dir");
+            Click(form, "buttonTestFTPConnect_Click");
+            Assert.Contains("Stories Added: 1", ReadNow(form));
+            Assert.Equal("arts-1", Scalar("SELECT s.datafeedChar FROM story s JOIN story_topic t ON t.id=s.topicID WHERE t.name='Canada'"));
+        });
+    }
+
+    [Fact]
+    public void AnFtpTestConnectionLeavesAPausedFeedPaused()
+    {
+        Reset();
+        WithForm(form =>
+        {
+            Click(form, "buttonPlayPause_Click");
+            Click(form, "buttonTestFTPConnect_Click");
+            Assert.False(Get<Timer>(form, "timerFTP").Enabled);
+            Assert.False(Get<Button>(form, "buttonReadNow").Enabled);
+        });
+    }
 }
