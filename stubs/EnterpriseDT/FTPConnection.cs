@@ -42,7 +42,16 @@ namespace EnterpriseDT.Net.Ftp
 			Close();
 			m_client = new FtpClient(ServerAddress, UserName, Password);
 			m_client.Config.ConnectTimeout = m_client.Config.ReadTimeout = m_client.Config.DataConnectionConnectTimeout = m_client.Config.DataConnectionReadTimeout = Timeout;
-			m_client.Connect();
+			try
+			{
+				m_client.Connect();
+			}
+			catch
+			{
+				// A refused login leaves the socket open; the program reads IsConnected as logged in.
+				Close();
+				throw;
+			}
 		}
 
 		public void Close()
