@@ -686,10 +686,11 @@ namespace CPReader
             textBoxStatus.Text = string.Format("{0}  {1}", DateTime.Now.ToLongTimeString(), m_errMsg);
 
             clockSeconds = Globals.FTPclock * 60;
-            if (m_ftpOK && m_dbOK)
+            buttonPlayPause.Enabled = true;
+            if (m_dbOK)
             {
                 timerFTP.Start();
-                buttonPlayPause.Enabled = buttonReadNow.Enabled = true;
+                buttonReadNow.Enabled = true;
             }
         }
 

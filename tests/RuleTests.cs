@@ -58,6 +58,22 @@ public class RuleTests
     }
 
     [Fact]
+    public void AReadWhileTheFtpStatusIsDownGivesTheButtonsBack()
+    {
+        Reset();
+        File.WriteAllText(Settings, File.ReadAllText(Settings).Replace("ftppass", "wrong"));
+        WithForm(form =>
+        {
+            Assert.False(Get<bool>(form, "m_ftpOK"));
+            Assert.True(Get<Button>(form, "buttonReadNow").Enabled);
+            ReadNow(form);
+            Assert.True(Get<Button>(form, "buttonPlayPause").Enabled);
+            Assert.True(Get<Button>(form, "buttonReadNow").Enabled);
+            Assert.True(Get<Timer>(form, "timerFTP").Enabled);
+        });
+    }
+
+    [Fact]
     public void ReadNowReadsTheFeedFoldersInsideTheFtpDirectory()
     {
         Reset();
