@@ -378,7 +378,7 @@ namespace CPReader
             if (ok)
             {
                 m_agentStatus = new AgentStatus(Globals.MySQLServer, 
-                    3306, 
+                    int.Parse(Globals.MySQLPort), 
                     Globals.DatabaseName, 
                     Globals.MySQLUserid, 
                     Globals.MySQLPassword);
@@ -539,6 +539,8 @@ namespace CPReader
                         listBoxTopicsDB.SelectedIndex = 0;
                     }
                 }
+
+                DBDisconnectGUI();
             }
         }
 
@@ -732,7 +734,7 @@ namespace CPReader
                         }
                     }
 
-                    foreach (Map map in maps) //for each mapped topic
+                    foreach (Map map in maps.ToArray()) //for each mapped topic
                     {
                         // This maps guid to story id for feed-created stories in this topic only.
                         // Rows with a null datafeedChar are never loaded here, so they are never
@@ -793,7 +795,6 @@ namespace CPReader
                             if (file.Name.ToLower().EndsWith(".xml") && file.LastModified != map.lastModified)
                             {
                                 ErrorLog.Log(ErrorLogType.Debug, "last modified has changed for topic: " + map.topic);
-                                map.lastModified = file.LastModified;
                                 Stream stream = new MemoryStream();
                                 m_ftp.DownloadStream(stream, file.Name);
 
@@ -812,6 +813,12 @@ namespace CPReader
                                 foreach (XElement item in xDoc.Descendants("item"))
                                 {
                                     string guid = (string)item.Element("guid");
+                                    if (guid == null)
+                                    {
+                                        // A story without a guid can't be matched on a later run.
+                                        continue;
+                                    }
+
                                     // Each guid still present in the feed is taken out of
                                     // topicStories. What remains after the loop is the set of
                                     // stories that have left the feed, and they are deleted below.
@@ -821,8 +828,8 @@ namespace CPReader
                                     }
                                     else //new story
                                     {
-                                        string title = (string)item.Element("title");
-                                        string text = (string)item.Element("description");
+                                        string title = (string)item.Element("title") ?? string.Empty;
+                                        string text = (string)item.Element("description") ?? string.Empty;
                                         // Double quotes are stripped because the INSERT below
                                         // wraps both text and header in double quotes.
                                         title = title.Replace("\"", string.Empty);
@@ -852,8 +859,8 @@ namespace CPReader
                                                 if (xml.Element(ns + "Photo") != null)
                                                 {
                                                     photo = (string)xml.Element(ns + "Photo").Attribute("Src");
-                                                    height = (int)xml.Element(ns + "Photo").Attribute("Height");
-                                                    width = (int)xml.Element(ns + "Photo").Attribute("Width");
+                                                    height = (int?)xml.Element(ns + "Photo").Attribute("Height") ?? 0;
+                                                    width = (int?)xml.Element(ns + "Photo").Attribute("Width") ?? 0;
                                                 }
                                             }
                                         }
@@ -891,6 +898,9 @@ namespace CPReader
                                     m_dbCommand.CommandText = string.Format("DELETE FROM story WHERE id={0}", id);
                                     m_dbCommand.ExecuteNonQuery();
                                 }
+                                // The timestamp is kept only once the file is read, so a failed
+                                // read is tried again on the next run.
+                                map.lastModified = file.LastModified;
                                 // Only the first .xml file whose timestamp differs is processed in
                                 // each folder. Any later .xml files in the same folder are not
                                 // read on this run.
