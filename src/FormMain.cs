@@ -175,13 +175,13 @@ namespace CPReader
                 string[] fileData = File.ReadAllLines(MAPFILE);
                 foreach (string item in fileData)
                 {
-                    string[] tst = item.Split('|');
+                    string[] parts = item.Split('|');
                     // Blank or malformed lines are skipped, and the list box is filled in the same
                     // order as m_maps.
-                    if (tst.Length == 2)
+                    if (parts.Length == 2)
                     {
-                        m_maps.Add(new Map(tst[0], tst[1]));
-                        listBoxMaps.Items.Add(string.Format(MAP_LISTBOX_FORMAT, tst[0], tst[1]));
+                        m_maps.Add(new Map(parts[0], parts[1]));
+                        listBoxMaps.Items.Add(string.Format(MAP_LISTBOX_FORMAT, parts[0], parts[1]));
                     }
                 }
             }
@@ -195,11 +195,11 @@ namespace CPReader
         private void WriteMaps()
         {
             string fileData = string.Empty;
-            foreach (Map tst in m_maps)
+            foreach (Map map in m_maps)
             {
                 // The format is one "feed|topic" pair per line. ReadMaps keeps only lines that
                 // split into exactly two parts, so a name containing '|' is dropped on reload.
-                fileData += string.Format("{0}|{1}\n", tst.feed, tst.topic);
+                fileData += string.Format("{0}|{1}\n", map.feed, map.topic);
             }
 
             File.WriteAllText(MAPFILE, fileData);
@@ -725,11 +725,11 @@ namespace CPReader
                     {
                         while (dr.Read())
                         {
-                            string t = dr.GetString(1);
+                            string name = dr.GetString(1);
                             // If story_topic holds duplicate names, the first row read wins.
-                            if (!topics.ContainsKey(t))
+                            if (!topics.ContainsKey(name))
                             {
-                                topics.Add(t, dr.GetInt32(0));
+                                topics.Add(name, dr.GetInt32(0));
                             }
                         }
                     }
@@ -853,14 +853,14 @@ namespace CPReader
                                         int width = 0;
                                         if (item.Element(ns + "ContentMetadata") != null && item.Element(ns + "ContentMetadata").Element(ns + "Media") != null)
                                         {
-                                            XElement xml = item.Element(ns + "ContentMetadata").Element(ns + "Media");
-                                            if (xml != null)
+                                            XElement media = item.Element(ns + "ContentMetadata").Element(ns + "Media");
+                                            if (media != null)
                                             {
-                                                if (xml.Element(ns + "Photo") != null)
+                                                if (media.Element(ns + "Photo") != null)
                                                 {
-                                                    photo = (string)xml.Element(ns + "Photo").Attribute("Src");
-                                                    height = (int?)xml.Element(ns + "Photo").Attribute("Height") ?? 0;
-                                                    width = (int?)xml.Element(ns + "Photo").Attribute("Width") ?? 0;
+                                                    photo = (string)media.Element(ns + "Photo").Attribute("Src");
+                                                    height = (int?)media.Element(ns + "Photo").Attribute("Height") ?? 0;
+                                                    width = (int?)media.Element(ns + "Photo").Attribute("Width") ?? 0;
                                                 }
                                             }
                                         }
@@ -926,7 +926,7 @@ namespace CPReader
             ErrorLog.Log(ErrorLogType.Debug, "stories added: " + m_storiesAdded.ToString());
         }
 
-        private void AddImage(int storyID, string photo, int h, int w)
+        private void AddImage(int storyID, string photo, int height, int width)
         {
             try
             {
@@ -943,7 +943,7 @@ namespace CPReader
                     // The stored name is the path up to its first '.', so "a.b.jpg" gives "a". If
                     // the path has no '.', IndexOf returns -1, Substring throws, and the inner
                     // catch skips the image. The extension is always "jpg".
-                    m_dbCommand.CommandText = string.Format("INSERT INTO media (media, height, width, ext, name) VALUES (@media, {0}, {1}, \"{2}\", \"{3}\")", h, w, photoExt, MySqlHelper.EscapeString(photo.Substring(0, photo.IndexOf('.'))));
+                    m_dbCommand.CommandText = string.Format("INSERT INTO media (media, height, width, ext, name) VALUES (@media, {0}, {1}, \"{2}\", \"{3}\")", height, width, photoExt, MySqlHelper.EscapeString(photo.Substring(0, photo.IndexOf('.'))));
                     m_media.Value = bytes;
                     // @media was added to m_dbCommand once at load, so it rides along on every
                     // command. Only this INSERT text refers to it.
@@ -1169,10 +1169,10 @@ namespace CPReader
 
         private void buttonReleaseNotes_Click(object sender, EventArgs e)
         {
-            string str = CheckForUpdates.GetReleaseNotesURL(Application.ProductName);
-            if (str != null)
+            string url = CheckForUpdates.GetReleaseNotesURL(Application.ProductName);
+            if (url != null)
             {
-                Process.Start(str);
+                Process.Start(url);
             }
             else
             {
@@ -1188,9 +1188,9 @@ namespace CPReader
                 FlowConnect flow = new FlowConnect((string)dlgURL.Tag);
                 if (flow != null)
                 {
-                    ICollection<FlowPreferenceItem> ipi = flow.GetPreferences();
-                    string dbLocation = ipi.GetValue("DBLocation");
-                    string dbName = ipi.GetValue("DBName");
+                    ICollection<FlowPreferenceItem> preferences = flow.GetPreferences();
+                    string dbLocation = preferences.GetValue("DBLocation");
+                    string dbName = preferences.GetValue("DBName");
                     
                     if (dbLocation.Length > 0 && dbName.Length > 0)
                     {
