@@ -914,7 +914,7 @@ namespace CPReader
             catch (Exception ex)
             {
                 m_errMsg = ex.Message;
-                BLSoft.ErrorLog.Log(m_errMsg);
+                ErrorLog.Log(m_errMsg);
             }
 
             try
@@ -932,7 +932,6 @@ namespace CPReader
             {
                 string photoExt = "jpg";
 
-                Stream stream = new MemoryStream();
                 // The path is relative to the current FTP directory. That is the feed folder,
                 // because AddImage is only called before ChangeWorkingDirectoryUp.
                 byte[] bytes = m_ftp.DownloadByteArray(photo);
